@@ -1,0 +1,11 @@
+namespace Talnonex.AccuMark.Data
+{
+    public enum LayRuleType
+    {
+        Search,
+        Force,
+        CopyMarker,
+        Slide,
+        Category
+    }
+}

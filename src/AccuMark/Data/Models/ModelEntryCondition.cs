@@ -1,0 +1,10 @@
+namespace Talnonex.AccuMark.Data.Models
+{
+    public enum ModelEntryCondition
+    {
+        Unknown,
+        LessThan,
+        EqualTo,
+        GreaterThan,
+    }
+}

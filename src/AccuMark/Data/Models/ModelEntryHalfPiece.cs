@@ -1,0 +1,10 @@
+namespace Talnonex.AccuMark.Data.Models
+{
+    public enum ModelEntryHalfPiece
+    {
+        Unknown,
+        None,
+        Same,
+        Any,
+    }
+}

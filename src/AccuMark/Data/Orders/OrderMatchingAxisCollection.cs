@@ -1,0 +1,8 @@
+using System.ComponentModel;
+
+namespace Talnonex.AccuMark.Data.Orders
+{
+    public class OrderMatchingAxisCollection : BindingList<OrderMatchingAxis>
+    {
+    }
+}

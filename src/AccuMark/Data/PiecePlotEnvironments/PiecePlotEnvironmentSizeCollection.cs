@@ -1,0 +1,7 @@
+using System.ComponentModel;
+namespace Talnonex.AccuMark.Data.PiecePlotEnvironments
+{
+    public class PiecePlotEnvironmentSizeCollection : BindingList<PiecePlotEnvironmentSize>
+    {
+    }
+}

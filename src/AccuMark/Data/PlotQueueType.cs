@@ -1,0 +1,8 @@
+namespace Talnonex.AccuMark.Data
+{
+    public enum PlotQueueType
+    {
+        DosFile,
+        Local        
+    }
+}

@@ -1,0 +1,7 @@
+namespace Talnonex.AccuMark.DataModels.PlotFiles
+{
+    public enum PlotFileFormat
+    {
+        ClassicAccuMark = 0,
+    }
+}

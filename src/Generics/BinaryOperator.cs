@@ -1,0 +1,4 @@
+namespace Talnonex.AccuMark.Generics
+{
+    public delegate TResult BinaryOperator<TLeft, TRight, TResult>(TLeft left, TRight right);
+}

@@ -1,0 +1,9 @@
+using System.ComponentModel;
+
+namespace Talnonex.AccuMark.Data.Plots
+{
+    public class PlotAnnotationCollection
+        : BindingList<PlotAnnotation>
+    {
+    }
+}

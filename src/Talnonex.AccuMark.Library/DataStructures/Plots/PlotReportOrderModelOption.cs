@@ -1,0 +1,45 @@
+namespace Talnonex.AccuMark.Data.Plots
+{
+    using System;
+    using System.Xml.Serialization;
+    using Talnonex.AccuMark.Utilities;
+
+    /// <summary>
+    /// Class PlotReportOrderModelOption.
+    /// Implements the <see cref="Talnonex.AccuMark.Utilities.PropertyChangedNotifier" />
+    /// </summary>
+    /// <seealso cref="Talnonex.AccuMark.Utilities.PropertyChangedNotifier" />
+    public class PlotReportOrderModelOption : PropertyChangedNotifier
+    {
+        /// <summary>
+        /// The m_ name
+        /// </summary>
+        /// <value>The m_ name.</value>
+        private String m_Name;
+
+        #region Properties
+
+        /// <summary>
+        /// Gets or sets the name.
+        /// </summary>
+        /// <value>The name.</value>
+        [XmlAttribute()]
+        public String Name
+        {
+            get
+            {
+                return this.m_Name;
+            }
+            set
+            {
+                if (PropertyChangedNotifier.AreStringsDifferent(value, this.m_Name))
+                {
+                    this.m_Name = value;
+                    this.NotifyPropertyChanged("Name");
+                }
+            }
+        }
+
+        #endregion
+    }
+}

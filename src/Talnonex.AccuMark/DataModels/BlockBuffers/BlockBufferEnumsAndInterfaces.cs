@@ -1,0 +1,6 @@
+namespace Talnonex.AccuMark.DataModels.BlockBuffers {
+  public enum BlockBufferRuleType {
+    Buffer,
+    Block
+  }
+}

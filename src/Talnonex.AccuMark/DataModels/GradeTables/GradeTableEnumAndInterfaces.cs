@@ -1,0 +1,12 @@
+namespace Talnonex.AccuMark.DataModels.GradeTables {
+  public enum GradeTableRuleType {
+    Delta,
+    Perpendicular,
+    Tangent
+  }
+
+  public enum GradeTableSizeIdType {
+    Numeric,
+    Alphanumeric
+  }
+}

@@ -1,0 +1,12 @@
+namespace Talnonex.AccuMark.DataModels.NotchParameters {
+  public enum NotchParameterShape {
+    None,
+    Slit,
+    T,
+    V,
+    Castle,
+    LeftCheck,
+    RightCheck,
+    U
+  }
+}

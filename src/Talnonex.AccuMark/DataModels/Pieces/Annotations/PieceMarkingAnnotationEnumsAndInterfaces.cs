@@ -1,0 +1,7 @@
+namespace Talnonex.AccuMark.DataModels.Pieces.Annotations {
+  public enum UserAnnotationSizeType {
+    System,
+    Default,
+    UserSpecified
+  }
+}
