@@ -1,13 +1,7 @@
 using System.ComponentModel;
 using Talnonex.AccuMark.Data.BlockBuffers;
-using Talnonex.AccuMark.Data.Placements;
-using Talnonex.AccuMark.Data.Layouts;
-using Talnonex.AccuMark.Data.Grading;
 using Talnonex.AccuMark.Data.Models;
-using Talnonex.Utilities;
 using System.Xml.Serialization;
-using AMUtils;
-using Talnonex.AccuMark.Data.Utilities;
 namespace Talnonex.AccuMark.Data.Markers
 {
 	public class MarkerBlockBuffer : BlockBufferRuleBase

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using Talnonex.AccuMark.Data.Markers;
 using Talnonex.AccuMark.Data.Cuts;
 using Talnonex.AccuMark.Configuration;
+using Enums = Talnonex.AccuMark;
 
 namespace Talnonex.AccuMark
 {

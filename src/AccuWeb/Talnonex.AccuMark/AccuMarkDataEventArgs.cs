@@ -1,5 +1,4 @@
 using System;
-using Talnonex.AccuMark.Enums;
 
 namespace Talnonex.AccuMark
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Text;
-using Talnonex.AccuMark.Enums;
 
 namespace Talnonex.AccuMark
 {
@@ -116,7 +115,7 @@ namespace Talnonex.AccuMark
 				maxBytes = 20;
 			}
 
-			var checkCharacters = accuMarkDataType != AccuMarkDataType.Unknown;
+			var checkCharacters = accuMarkDataType != AccuMarkDataType.Invalid;
 			return IsNameValid(name, min, max, maxBytes, checkCharacters, checkCharacters ? Names[accuMarkDataType] : null);
 		}
 		///<inheritdoc />

@@ -6,6 +6,10 @@ namespace Talnonex.AccuMark
 {
 	public class Path 
 	{
+		/// <summary>
+		///  The character that separates the elements of an AccuMark path. </summary>
+		public const char DirectorySeparatorChar = '\\';
+
 		public static bool IsValidFileName(string fileName)
 		{
 			if (string.IsNullOrWhiteSpace(fileName))

@@ -8,7 +8,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using Talnonex.AccuMark.Data.Gradings;
 using Talnonex.AccuMark.Data.Pieces;
-using Talnonex.AccuMark.Data.Tables;
 using Microsoft.Practices.EnterpriseLibrary.Common.Utility;
 using System.Runtime.InteropServices;
 

@@ -12,12 +12,21 @@ namespace Talnonex.AccuMark.DataModels {
     Digitizer
   }
 
+  public interface ITalnonexData {
+    string Description { get; set; }
+    int DbVersion { get; set; }
+    System.Collections.Generic.List<string> Comments { get; set; }
+  }
+
   public interface ITalnonexDataNamedElement {
     string Name { get; set; }
   }
 
   public interface ITalnonexDataOrderedElement {
     int Id { get; set; }
+  }
+
+  public interface ITalnonexDataSparseElement {
   }
 
   public interface ITalnonexEntityItem : ITalnonexEntityItemCommonRoutines, ITalnonexEntityItemCommonData {

@@ -3,7 +3,6 @@ namespace Talnonex.AccuMark.Data.Plots
     using System;
     using System.Collections.Generic;
     using Talnonex.AccuMark.Generics;
-    using Talnonex.AccuMark.Utilities;
     using System.ComponentModel;
     using System.Xml.Serialization;
 
@@ -141,7 +140,7 @@ namespace Talnonex.AccuMark.Data.Plots
             {
                 Int32 width = (this.PieceBoundingBox.MaxX - this.PieceBoundingBox.MinX);
                 Int32 height = (this.PieceBoundingBox.MaxY - this.PieceBoundingBox.MinY);
-                return new AccuMark.Generics.BoundingBox<Int32>(this.PieceBoundingBox.MinX, this.PieceBoundingBox.MinY, width, height);
+                return new Generics.BoundingBox<Int32>(this.PieceBoundingBox.MinX, this.PieceBoundingBox.MinY, width, height);
             }
         }
         /// <summary>

@@ -3,7 +3,6 @@ namespace Talnonex.AccuMark.Data.Plots
     using System;
     using System.ComponentModel;
     using System.Xml.Serialization;
-    using Talnonex.AccuMark.Utilities;
 
     /// <summary>
     /// Class PlotReport.

@@ -2,7 +2,6 @@ namespace Talnonex.AccuMark.Data.Plots
 {
     using System;
     using System.Xml.Serialization;
-    using Talnonex.AccuMark.Utilities;
 
     /// <summary>
     /// Class PlotReportOrderModelOption.

@@ -38,7 +38,7 @@ namespace Talnonex.AccuMark.Data.Plots
             {
                 if ((value < 0) || (value > UInt16.MaxValue))
                 {
-                    throw new ArgumentException(Utilities.Strings.substituteuint16);
+                    throw new ArgumentException(Strings.substituteuint16);
                 }
                 if (value != this.m_Flags)
                 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
 
-using AMUtils.Library;
 
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Xml.Serialization;
 
-using AMUtils.Library;
 
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows;
 using System.Xml.Serialization;
 
-using AMUtils.Library;
 
 namespace Talnonex.AccuMark.Data.CutterEnvironments
 {

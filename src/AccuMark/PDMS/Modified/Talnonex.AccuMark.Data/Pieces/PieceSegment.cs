@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using Talnonex.AccuMark.Generics;
-using Talnonex.AccuMark.Globalization;
 
 namespace Talnonex.AccuMark.Data.Pieces
 {

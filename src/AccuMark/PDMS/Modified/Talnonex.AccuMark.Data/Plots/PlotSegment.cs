@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Talnonex.AccuMark.Globalization;
 using Talnonex.AccuMark.Generics;
 
 namespace Talnonex.AccuMark.Data.Plots

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Talnonex.AccuMark.Globalization;
 
 namespace Talnonex.AccuMark.Data.Plots
 {

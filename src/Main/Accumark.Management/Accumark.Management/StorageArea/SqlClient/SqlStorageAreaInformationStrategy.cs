@@ -6,7 +6,7 @@ namespace Talnonex.AccuMark.StorageAreaImpl
     /// <summary>
     /// Storage Area host class for SQL storage areas.
     /// </summary>
-    class SqlStorageAreaInformationStrategy : StorageAreaImpl.IStorageAreaInformationStrategy
+    class SqlStorageAreaInformationStrategy : IStorageAreaInformationStrategy
     {
         #region Construction
 

@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace Talnonex.AccuMark
+{
+	/// <summary>
+	/// Compares two items by the value of one of their properties, in the given direction.
+	/// </summary>
+	public class PropertyComparer<T> : IComparer<T>
+	{
+		private readonly PropertyDescriptor m_Property;
+
+		private readonly ListSortDirection m_Direction;
+
+		public PropertyComparer(PropertyDescriptor property, ListSortDirection direction)
+		{
+			m_Property = property;
+			m_Direction = direction;
+		}
+
+		public int Compare(T x, T y)
+		{
+			int result = Comparer.Default.Compare(m_Property.GetValue(x), m_Property.GetValue(y));
+			return m_Direction == ListSortDirection.Ascending ? result : -result;
+		}
+	}
+}
