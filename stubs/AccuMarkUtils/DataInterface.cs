@@ -33,7 +33,7 @@ namespace Talnonex.AccuMarkUtils
             {
                 root = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".accumark");
             }
-            string folder = Path.Combine(root, (device ?? string.Empty).TrimEnd(':').ToUpperInvariant());
+            string folder = Path.Combine(root, string.IsNullOrEmpty(device) ? "?" : device.Substring(0, 1).ToUpperInvariant());
             foreach (string part in (area ?? string.Empty).ToUpperInvariant().Split('\\', '/'))
             {
                 if (part.Length > 0)

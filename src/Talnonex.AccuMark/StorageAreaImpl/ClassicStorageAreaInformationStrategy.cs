@@ -110,6 +110,11 @@ namespace Talnonex.AccuMark.StorageAreaImpl
                         Trace.Write(ex.Message);
                         m_Version = 0;
                     }
+                    catch (ArgumentException ex)
+                    {
+                        Trace.Write(ex.Message);
+                        m_Version = 0;
+                    }
                     finally
                     {
                         if (fileStream != null)
