@@ -137,7 +137,7 @@ namespace Talnonex.AccuMark.Data.Markers
 				if (value != m_Type)
 				{
 					m_Type = value;
-					NotifyPropertyChanged("DynamicAlterationRuleType");
+					NotifyPropertyChanged("Type");
 				}
 			}
 		}
@@ -171,7 +171,7 @@ namespace Talnonex.AccuMark.Data.Markers
 				if (value != m_Direction)
 				{
 					m_Direction = value;
-					NotifyPropertyChanged("DynamicAlterationRuleDirection");
+					NotifyPropertyChanged("Direction");
 				}
 			}
 		}

@@ -137,7 +137,7 @@ namespace Talnonex.AccuMark
 
 		public static string CheckSizeItem(int dbVersion, string item)
 		{
-			if (dbVersion <= 4)
+			if (dbVersion > 0 && dbVersion <= 4)
 			{
 				return NameChecker.CheckGivenLength(item, 6, 3);
 			}
@@ -954,7 +954,7 @@ namespace Talnonex.AccuMark
 		}
 		public DataItem TryFindDataItem(string name, AccuMarkDataType type)
 		{
-			return this.TryFindDataItem((IDataItemID)new DataItem(this.Version, name, type));
+			return this.TryFindDataItem((IDataItemID)new DataItem(this.DbVersion, name, type));
 		}
 		public DataItem TryFindDataItem(IDataItemID dataitem)
 		{

@@ -195,6 +195,7 @@ namespace Talnonex.AccuMark.Tests
                 DataItem listed = Assert.Single(area.DataItems);
                 Assert.Equal("ABCDEFGHIJKLMNOPQRST", listed.Name);
                 Assert.Equal(4, listed.DbVersion);
+                Assert.Same(listed, area.TryFindDataItem("ABCDEFGHIJKLMNOPQRSTUVWXY", AccuMarkDataType.Model));
             }
         }
 

@@ -175,6 +175,7 @@ namespace Talnonex.AccuMark.Data.Cuts
         {
             try
             {
+                m_CurrentPosition = 0;
                 string line = ReadCommand();
                 if (line != "H1")
                     throw new InvalidOperationException("Not a cut file");
@@ -192,10 +193,10 @@ namespace Talnonex.AccuMark.Data.Cuts
                 CutPolygon po = null;
                 CutSegment segment = null;
                 line = ReadCommand();
+                ToolType tool = ToolType.Pen;
 
                 while (line.Length > 0)
                 {
-                    ToolType tool = ToolType.Pen;
                     if (line == "M0")
                         break;
                     else if (line == "D1")

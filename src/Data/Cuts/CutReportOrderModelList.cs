@@ -64,7 +64,7 @@ namespace Talnonex.AccuMark.Data.Cuts
                 if (AreStringsDifferent(value, m_Cutdown))
                 {
                     m_Cutdown = value;
-                    this.NotifyPropertyChanged("CutDown");
+                    this.NotifyPropertyChanged("Cutdown");
                 }
             }
         }
@@ -81,7 +81,7 @@ namespace Talnonex.AccuMark.Data.Cuts
                 if (AreStringsDifferent(value, m_Halfpiece))
                 {
                     m_Halfpiece = value;
-                    this.NotifyPropertyChanged("HalfPiece");
+                    this.NotifyPropertyChanged("Halfpiece");
                 }
             }
         }

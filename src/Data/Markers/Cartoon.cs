@@ -348,7 +348,7 @@ namespace Talnonex.AccuMark.Data.Markers
                 {
                     m_OriginalBundleIndex = value;
 
-                    NotifyPropertyChanged("OriginalBundle");
+                    NotifyPropertyChanged("OriginalBundleIndex");
                 }
             }
         }

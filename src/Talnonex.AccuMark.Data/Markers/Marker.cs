@@ -1676,7 +1676,7 @@ namespace Talnonex.AccuMark.Data.Markers
 
         void MarkerPiecesListChanged(object sender, ListChangedEventArgs e)
         {
-            NotifyPropertyChanged("MarkerPieces");
+            NotifyPropertyChanged("Pieces");
         }
 
         void OrderModelsListChanged(object sender, ListChangedEventArgs e)

@@ -464,7 +464,7 @@ namespace Talnonex.AccuMark.Data.Plots
                 if (value != this.m_ModelCount)
                 {
                     this.m_ModelCount = value;
-                    this.NotifyPropertyChanged("ModelCount");
+                    this.NotifyPropertyChanged("ModelsCount");
                 }
             }
         }

@@ -63,7 +63,7 @@ namespace Talnonex.AccuMark.Data.Markers
 
         private void PointOptionsListChanged(object sender, ListChangedEventArgs e)
         {
-            NotifyPropertyChanged("PointOptions");
+            NotifyPropertyChanged("Options");
         }
     }
 }

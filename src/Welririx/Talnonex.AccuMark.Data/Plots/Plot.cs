@@ -222,6 +222,14 @@ namespace Talnonex.AccuMark.Data.Plots
                 }
                 return m_SpliceMarks;
             }
+            set
+            {
+                if (!ReferenceEquals(value, m_SpliceMarks))
+                {
+                    m_SpliceMarks = value;
+                    this.NotifyPropertyChanged("SpliceMarks");
+                }
+            }
         }
 
         /// <summary>
@@ -425,7 +433,7 @@ namespace Talnonex.AccuMark.Data.Plots
         private void CommandsListChanged(object sender,
             ListChangedEventArgs e)
         {
-            this.NotifyPropertyChanged("CommandsList");
+            this.NotifyPropertyChanged("Commands");
         }
 
         private void PieceAnnotationsListChanged(object sender,

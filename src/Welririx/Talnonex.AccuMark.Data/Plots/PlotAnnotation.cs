@@ -314,7 +314,7 @@ namespace Talnonex.AccuMark.Data.Plots
                             += PointPropertyChanged;
                     }
 
-                    this.NotifyPropertyChanged("PlotPoint");
+                    this.NotifyPropertyChanged("Point");
                 }
             }
         }
@@ -352,25 +352,25 @@ namespace Talnonex.AccuMark.Data.Plots
         private void DirectionPropertyChanged(object sender,
             PropertyChangedEventArgs e)
         {
-            this.NotifyPropertyChanged("Direction");
+            this.NotifyPropertyChanged("PlotDirection");
         }
 
         private void CharSizePropertyChanged(object sender,
             PropertyChangedEventArgs e)
         {
-            this.NotifyPropertyChanged("CharSize");
+            this.NotifyPropertyChanged("PlotCharSize");
         }
 
         private void CharSetPropertyChanged(object sender,
             PropertyChangedEventArgs e)
         {
-            this.NotifyPropertyChanged("CharSet");
+            this.NotifyPropertyChanged("PlotCharSet");
         }
 
         private void StrokesPropertyChanged(object sender,
             PropertyChangedEventArgs e)
         {
-            this.NotifyPropertyChanged("StrokesProperty");
+            this.NotifyPropertyChanged("Strokes");
         }
 
         private void PointPropertyChanged(object sender,

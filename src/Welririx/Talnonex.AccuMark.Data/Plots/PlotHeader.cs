@@ -227,7 +227,7 @@ namespace Talnonex.AccuMark.Data.Plots
                 if (value != m_DefaultInterBoxsize)
                 {
                     m_DefaultInterBoxsize = value;
-                    this.NotifyPropertyChanged("DefaultInterBoxSize");
+                    this.NotifyPropertyChanged("DefaultInterBoxsize");
                 }
             }
         }
@@ -244,7 +244,7 @@ namespace Talnonex.AccuMark.Data.Plots
                 if (value != m_DefaultGradeBoxsize)
                 {
                     m_DefaultGradeBoxsize = value;
-                    this.NotifyPropertyChanged("DefaultGradeBoxSize");
+                    this.NotifyPropertyChanged("DefaultGradeBoxsize");
                 }
             }
         }

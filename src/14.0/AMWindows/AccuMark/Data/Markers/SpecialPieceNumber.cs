@@ -31,7 +31,7 @@ namespace Talnonex.AccuMark.Data.Markers
 				if (value != m_DbVersion)
 				{
 					m_DbVersion = value;
-					NotifyPropertyChanged("m_DbVersion");
+					NotifyPropertyChanged("DbVersion");
 				}
 			}
 		}

@@ -177,6 +177,7 @@ namespace Talnonex.AccuMark.Data.Pieces
     /// <value>
     /// The sizes.
     /// </value>
+    [XmlIgnore]
     public PieceSizeCollection Sizes
     {
       get

@@ -43,7 +43,7 @@ namespace Talnonex.AccuMark.Data.Plots
     /// <param name="e">The <see cref="System.ComponentModel.ListChangedEventArgs"/> instance containing the event data.</param>
     void PointListsListChanged (object sender, ListChangedEventArgs e)
     {
-      NotifyPropertyChanged ("PointsList");
+      NotifyPropertyChanged ("PointLists");
     }
   }
 }
