@@ -1,7 +1,7 @@
 /*
  * Stand-in for acmk2xml.dll, the AccuMark engine's XML conversion library (part of the CAD system).
  * Keeps each data item as the XML the library hands it, in the stand-in's database (store.c), and
- * answers the calls of src/StorageAreaImpl/SafeNativeMethods.cs.
+ * answers the calls of src/StorageAreaImpl/SafeNativeMethods.cs and DataInterface.GetAreaVersion.
  */
 #include "store.h"
 
@@ -192,6 +192,14 @@ static int enumerate(int type, const char *drive, const char *area, BSTR *xml)
     *xml = store_bstr_from_utf8(out.data);
     free(out.data);
     return E_NO_ERROR;
+}
+
+/* The database version the area records (Talnonex.AccuMarkUtils.DataInterface asks for it). */
+int GetAreaVersion(const char *drive, const char *area)
+{
+    char folder[4096];
+    store_area_folder(drive, area, folder, sizeof folder);
+    return area_db_version(folder);
 }
 
 void GetLastErrorStringXML(BSTR *error)
