@@ -120,6 +120,9 @@ namespace Talnonex.AccuMark.Tests
             Assert.Equal("Direction", Raised(rule, () => rule.Direction = (DynamicAlterationRuleDirection)1));
             var marker = new Marker();
             Assert.Equal("Pieces", Raised(marker, () => marker.Pieces.Add(new MarkerPiece())));
+            var markerPiece = marker.Pieces[0];
+            Assert.Equal("PerimeterLine", Raised(markerPiece, () => markerPiece.PerimeterLine.Points.Add(new PerimeterPoint(1, 1))));
+            Assert.Equal("Pieces", Raised(marker, () => markerPiece.PerimeterLine.Points.Add(new PerimeterPoint(2, 2))));
             var perimeter = new PerimeterPoint();
             Assert.Equal("Options", Raised(perimeter, () => perimeter.Options.Add(PointOption.Stack)));
             var internalPoint = new InternalPoint();

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Xml.Serialization;
 using Microsoft.Win32;
+using Talnonex.AccuMark.Data;
 using Talnonex.AccuMark.Data.Alterations;
 using Talnonex.AccuMark.Data.Annotations;
 using Talnonex.AccuMark.Data.BlockBuffers;
@@ -231,6 +232,48 @@ namespace Talnonex.AccuMark.Tests
                 Assert.Null(Model.LoadModel("NONE", scope.Drive, scope.AreaName));
                 Assert.Null(Order.LoadOrder("NONE", scope.Drive, scope.AreaName));
                 Assert.Null(SizeCode.LoadSizeCode("NONE", scope.Drive, scope.AreaName));
+            }
+        }
+
+        [Fact]
+        public void ModelFabricsFollowEntriesCountsAndOptions()
+        {
+            using (var scope = new StorageAreaScope())
+            {
+                foreach (string name in new[] { "FRONT", "BACK", "POCKET" })
+                {
+                    var table = new RuleTable();
+                    foreach (string size in new[] { "S", "M", "L" })
+                    {
+                        table.Sizes.Add(new GradingPieceSize { Name = new SizeId(5, size) });
+                    }
+                    var piece = new Piece { Name = name };
+                    piece.RuleTables.Add(table);
+                    scope.Area.SaveDataItem(piece);
+                }
+                var model = new Model { Name = "SHIRT" };
+                model.Entries.Add(new ModelEntry { PieceName = "FRONT", FabricType = "SH,LI", CountAsInput = 1 });
+                model.Entries.Add(new ModelEntry { PieceName = "BACK", FabricType = "TR" });
+                var pockets = new ModelOption { Name = "EXTRA" };
+                pockets.Entries.Add(new ModelEntry { PieceName = "POCKET", FabricType = "PK", CountAsInput = 1 });
+                pockets.Entries.Add(new ModelEntry { PieceName = "POCKET", FabricType = "NO", CountAsInput = 1, Condition = ModelEntryCondition.LessThan, Size = "S" });
+                var plain = new ModelOption { Name = "PLAIN" };
+                plain.Entries.Add(new ModelEntry { PieceName = "FRONT", Operation = ModelEntryOperation.Remove });
+                model.Options.Add(pockets);
+                model.Options.Add(plain);
+                model.FabricCategoryMappings.Add(new FabricMapping { Code = "PK", Name = "Pocketing" });
+                model.FabricCategoryMappings.Add(new FabricMapping { Code = "XX", Name = "Other" });
+                scope.Area.SaveDataItem(model);
+                Model loaded = scope.Area.LoadTypedDataItem<Model>("SHIRT");
+
+                Assert.Equal(new[] { "SH", "LI", "TR" }, loaded.GetAllModelFabrics());
+                Assert.Equal(new[] { "SH", "LI" }, loaded.GetAllModelFabrics(ModelOptionsSelectionFlag.None, null, false));
+                Assert.Equal(new[] { "TR", "PK" }, loaded.GetAllModelFabrics(ModelOptionsSelectionFlag.Listed, new[] { "EXTRA", "PLAIN" }));
+                Assert.Equal(new[] { "SH", "LI", "PK" }, loaded.GetAllModelFabrics(ModelOptionsSelectionFlag.All, null, false));
+                Assert.Equal(new[] { "SH", "LI", "PK" }, loaded.GetFabricCodes());
+                var mapping = loaded.GetFabricMapping();
+                Assert.Equal(new[] { "SH", "LI", "PK" }, mapping.Keys);
+                Assert.Equal(new string[] { null, null, "Pocketing" }, mapping.Values);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Xml.Serialization;
 
 namespace Talnonex.AccuMark.Data.Markers
@@ -37,10 +38,16 @@ namespace Talnonex.AccuMark.Data.Markers
 				if (m_Points == null)
 				{
 					m_Points = new PerimeterPointCollection();
+					m_Points.ListChanged += PointsListChanged;
 				}
 				return m_Points;
 			}
 		}
 		#endregion
+
+		private void PointsListChanged(object sender, ListChangedEventArgs e)
+		{
+			NotifyPropertyChanged("Points");
+		}
 	}
 }
