@@ -41,7 +41,7 @@ namespace Talnonex.AccuMark.Extensions
 
 		public static string GetPrefix(IEnumerable<string> strings)
 		{
-			return strings.Aggregate(GetPrefix);
+			return strings.DefaultIfEmpty().Aggregate(GetPrefix);
 		}
 
 		public static IEnumerable<string> RemovePrefix(IEnumerable<string> strings)

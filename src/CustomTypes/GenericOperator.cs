@@ -23,7 +23,7 @@ namespace Talnonex.AccuMark.Generics
 					DynamicMethod m = new DynamicMethod("op_Addition:" + typeof(TLeft).ToString() + ":" +
 														typeof(TRight).ToString() + ":" + typeof(TResult).ToString() + ":" +
 														typeof(TOwner).ToString(),
-														typeof(TLeft), new Type[] { typeof(TLeft), typeof(TRight) }, typeof(TOwner));
+														typeof(TResult), new Type[] { typeof(TLeft), typeof(TRight) }, typeof(TOwner));
 
 					ILGenerator gen = m.GetILGenerator();
 					gen.Emit(OpCodes.Ldarg_0);
@@ -57,7 +57,7 @@ namespace Talnonex.AccuMark.Generics
 					DynamicMethod m = new DynamicMethod("op_Subtraction:" + typeof(TLeft).ToString() + ":" +
 														typeof(TRight).ToString() + ":" + typeof(TResult).ToString() + ":" +
 														typeof(TOwner).ToString(),
-														typeof(TLeft), new Type[] { typeof(TLeft), typeof(TRight) }, typeof(TOwner));
+														typeof(TResult), new Type[] { typeof(TLeft), typeof(TRight) }, typeof(TOwner));
 
 					ILGenerator gen = m.GetILGenerator();
 					gen.Emit(OpCodes.Ldarg_0);

@@ -84,7 +84,7 @@ namespace Talnonex.AccuMark.Generics
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return (m_X == null ? 0 : m_X.GetHashCode()) * 31 + (m_Y == null ? 0 : m_Y.GetHashCode());
 		}
 
 		public bool Equals(IPoint<T> other)

@@ -610,7 +610,7 @@ namespace Talnonex.AccuMark.DataModels.Markers
         /// <summary>
         /// The marker shrink / stretch values
         /// </summary>
-        [XmlAttribute]
+        [XmlElement]
         public MarkerXYPoint ShrinkStretch { get; set; }
 
         /// <summary>
@@ -724,8 +724,18 @@ namespace Talnonex.AccuMark.DataModels.Markers
         /// <summary>
         /// The thumbnail image
         /// </summary>
-        [XmlElement]
+        [XmlIgnore]
         public MemoryStream Image { get; set; }
+
+        /// <summary>
+        /// The thumbnail image's bytes, as the XML carries them
+        /// </summary>
+        [XmlElement("Image")]
+        public byte[] ImageBytes
+        {
+            get { return Image == null ? null : Image.ToArray(); }
+            set { Image = value == null ? null : new MemoryStream(value); }
+        }
 
         /// <summary>
         /// Has the marker's thumbnail been updated since last saving?

@@ -14,7 +14,7 @@ namespace Talnonex.AccuMark.DataModels.Markers
         {
             Modelnumber = 0;
             NumCartoons = 0;
-            IndexCartoon = 90;
+            IndexCartoon = 0;
         }
 
         /// <summary>

@@ -153,6 +153,7 @@ namespace Talnonex.AccuMark.Tests
                 Assert.Same(texts, getter.Invoke(null, null));
             }
             Assert.Equal("Counter Clockwise without Extension", EnumTranslator.GetGenericNameValuePairs<AlterationType>()[AlterationType.CounterClockwiseNoExtension]);
+            Assert.False((PlotSegmentFlagTypes.BaseSize | PlotSegmentFlagTypes.IntermediateSize).HasFlag(PlotSegmentFlagTypes.NoPlot));
         }
 
         [Fact]
@@ -215,6 +216,7 @@ namespace Talnonex.AccuMark.Tests
             Assert.True(new Point<int>(2, 0).CompareTo(new Point<int>(1, 9)) > 0);
             Assert.Equal(new ObjectPoint<int>(1, 2), new ObjectPoint<int>(1, 2));
             Assert.NotEqual(new ObjectPoint<int>(1, 2), new ObjectPoint<int>(2, 2));
+            Assert.Single(new HashSet<IPoint<int>> { new Point<int>(1, 2), new Point<int>(1, 2), new ObjectPoint<int>(1, 2) });
 
             var box = new BoundingBox<int>(0, 0, 10, 5);
             Assert.Equal(new BoundingBox<int>(-2, 0, 12, 8), box.Union(new BoundingBox<int>(-2, 3, 4, 5)));

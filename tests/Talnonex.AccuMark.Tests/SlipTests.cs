@@ -53,6 +53,11 @@ namespace Talnonex.AccuMark.Tests
 
             Assert.Equal(20, cut.BoundingBox.Width);
             Assert.Equal(30, cut.BoundingBox.Height);
+
+            cut.NCData = "H1*D1*N1*X0Y0*X40Y50";
+            Assert.Equal(50, cut.BoundingBox.Height);
+            cut.NCData = null;
+            Assert.Empty(cut.Polygons);
         }
 
         [Fact]

@@ -40,7 +40,7 @@ namespace Talnonex.AccuMark.DataModels.Markers
             PieceIndex = markerCartoonHeaderBase.PieceIndex;
             SpnIndex = markerCartoonHeaderBase.SpnIndex;
             BundleIndex = markerCartoonHeaderBase.BundleIndex;
-            Center = markerCartoonHeaderBase.Center;
+            Center = new MarkerXYPoint { X = markerCartoonHeaderBase.Center.X, Y = markerCartoonHeaderBase.Center.Y };
             Right = markerCartoonHeaderBase.Right;
             Top = markerCartoonHeaderBase.Top;
             FlagWord = markerCartoonHeaderBase.FlagWord;

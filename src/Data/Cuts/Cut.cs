@@ -158,7 +158,8 @@ namespace Talnonex.AccuMark.Data.Cuts
         {
             StringBuilder ret = new StringBuilder();
 
-            while (m_NCData[m_CurrentPosition] != '*' && m_NCData[m_CurrentPosition] != 0xff)
+            while (m_NCData != null && m_CurrentPosition < m_NCData.Length &&
+                   m_NCData[m_CurrentPosition] != '*' && m_NCData[m_CurrentPosition] != 0xff)
             {
                 if (m_NCData[m_CurrentPosition] != '\r' &&
                    m_NCData[m_CurrentPosition] != '\n')
@@ -175,6 +176,7 @@ namespace Talnonex.AccuMark.Data.Cuts
         {
             try
             {
+                Polygons.Clear();
                 m_CurrentPosition = 0;
                 string line = ReadCommand();
                 if (line != "H1")
@@ -189,7 +191,6 @@ namespace Talnonex.AccuMark.Data.Cuts
                 int y;
                 string polyName = null;
 
-                Polygons.Clear();
                 CutPolygon po = null;
                 CutSegment segment = null;
                 line = ReadCommand();
@@ -229,6 +230,7 @@ namespace Talnonex.AccuMark.Data.Cuts
                             po.Name = polyName;
                             Polygons.Add(po);
                             addNewPolygon = false;
+                            setPenDown = true;
                         }
                         if (setPenDown)
                         {

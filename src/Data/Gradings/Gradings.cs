@@ -538,6 +538,7 @@ namespace Talnonex.AccuMark.Data.Gradings
                 if (value != dim)
                 {
                     dim = value;
+                    NotifyPropertyChanged("Dim");
                 }
             }
         }

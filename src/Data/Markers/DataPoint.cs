@@ -45,7 +45,7 @@ namespace Talnonex.AccuMark.Data.Markers
             set
             {
                 if (this.m_Notch == null)
-                    this.m_Notch = new Notch();
+                    this.Notch = new Notch();
                 if (value != this.m_Notch.Type)
                 {
                     this.m_Notch.Type = value;
@@ -91,7 +91,7 @@ namespace Talnonex.AccuMark.Data.Markers
                 {
                     AngledNotch nt = new AngledNotch();
                     nt.DeltaX = value;
-                    this.m_Notch = nt;
+                    this.Notch = nt;
                 }
                 else
                 {
@@ -108,7 +108,7 @@ namespace Talnonex.AccuMark.Data.Markers
                         nt.PerimeterWidth = this.m_Notch.PerimeterWidth;
                         nt.Shape = this.m_Notch.Shape;
                         nt.Type = this.m_Notch.Type;
-                        this.m_Notch = nt;
+                        this.Notch = nt;
                     }
                     if (value != nt.DeltaX)
                     {
@@ -138,7 +138,7 @@ namespace Talnonex.AccuMark.Data.Markers
                 {
                     AngledNotch nt = new AngledNotch();
                     nt.DeltaY = value;
-                    this.m_Notch = nt;
+                    this.Notch = nt;
                 }
                 else
                 {
@@ -155,7 +155,7 @@ namespace Talnonex.AccuMark.Data.Markers
                         nt.PerimeterWidth = this.m_Notch.PerimeterWidth;
                         nt.Shape = this.m_Notch.Shape;
                         nt.Type = this.m_Notch.Type;
-                        this.m_Notch = nt;
+                        this.Notch = nt;
                     }
                     if (value != nt.DeltaY)
                     {

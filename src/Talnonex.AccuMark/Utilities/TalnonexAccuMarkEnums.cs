@@ -115,8 +115,8 @@ namespace Talnonex.AccuMark.Data.Plots {
     BaseSize = 0x2,
     BreakSize = 0x4,
     IntermediateSize = 0x8,
-    NoPlot = 0xa,
-    NoSymbol = 0xc
+    NoPlot = 0x10,
+    NoSymbol = 0x20
   }
 }
 

@@ -164,7 +164,7 @@ namespace Talnonex.AccuMark.Data.Orders
         bool m_AddPieceBundle = OrderModel.DefaultAddPcBd;
 
         [XmlAttribute()]
-        [NotNullValidator(Negated = true)]
+        [NotNullValidator]
         [StringLengthValidator(256)]
         public string BatchImage
         {

@@ -228,6 +228,6 @@ namespace Talnonex.AccuMark.Data.Orders
                 }
             }
         }
-        string m_Colorway;
+        string m_Colorway = string.Empty;
     }
 }

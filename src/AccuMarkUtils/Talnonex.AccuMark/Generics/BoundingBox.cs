@@ -116,7 +116,7 @@ namespace Talnonex.AccuMark.Generics
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return new Point<T>(m_Left, m_Top).GetHashCode() * 31 + new Point<T>(m_Width, m_Height).GetHashCode();
         }
 
         #endregion

@@ -66,7 +66,7 @@ namespace Talnonex.AccuMark.Generics
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return new Point<T>(m_X, m_Y).GetHashCode();
         }
 
         #endregion

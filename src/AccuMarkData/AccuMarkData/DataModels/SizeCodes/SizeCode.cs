@@ -5,6 +5,7 @@ namespace Talnonex.AccuMark.DataModels.SizeCodes
   public class SizeCode : TalnonexData
   {
     public SizeCode()
+      : this(Notation.Unspecified)
     {
 
     }
