@@ -24,14 +24,14 @@ namespace Talnonex.AccuMark
 		public DataItem(int dbVersion, string name, AccuMarkDataType type)
 		{
 			m_DbVersion = dbVersion;
-			Name = NameChecker.CheckRequiredDataItemName(dbVersion, name, type);
+			m_Name = NameChecker.CheckRequiredDataItemName(dbVersion, name, type);
 			m_Type = type;
 		}
 
 		public DataItem(int dbVersion, string name, AccuMarkDataType type, int size, DateTime created, string createdUser, DateTime modified, String modifiedUser, DateTime previousModified, string previousModifiedUser)
 		{
 			m_DbVersion            = dbVersion;
-			Name                   = NameChecker.CheckRequiredDataItemName(dbVersion, name, type);
+			m_Name                 = NameChecker.CheckRequiredDataItemName(dbVersion, name, type);
 			m_Type                 = type;
 			m_Size                 = size;
 			m_Created              = created;

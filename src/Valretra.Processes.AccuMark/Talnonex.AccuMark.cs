@@ -393,6 +393,7 @@ namespace Talnonex.AccuMark
 		private static bool ContainsValidCharacters(string name, out int invalidCharIndex, bool canStartWithDash = false)
 		{
 			invalidCharIndex = -1;
+			name = name ?? string.Empty;
 			bool result;
 			if (!canStartWithDash && name.StartsWith("-"))
 			{
@@ -589,8 +590,8 @@ namespace Talnonex.AccuMark
 			{
 				foreach (T current in ((IEnumerable)this.Items) as List<T>)
 				{
-					string testKey = (string)prop.GetValue(current);
-					if ((string)key == testKey)
+					object testKey = prop.GetValue(current);
+					if (object.Equals(key, testKey))
 					{
 						result = this.IndexOf(current);
 						return result;
@@ -863,6 +864,7 @@ namespace Talnonex.AccuMark
 			string result;
 			if (StorageArea.ExportRasterImage(this.Path, itemName, (int)type, tempFileName) == 0)
 			{
+				System.IO.File.Delete(tempFileName);
 				result = null;
 			}
 			else

@@ -43,6 +43,7 @@ namespace Talnonex.AccuMark.Tests
             Assert.False(NameChecker.IsNameValid("AB", 3, 10, 10, info));
             Assert.Equal("Length of Piece 'AB' is below the minimum length of 3.", info.GetValidationMessage());
             Assert.True(NameChecker.IsOptionalDataItemNameValid(5, "", AccuMarkDataType.Piece));
+            Assert.True(NameChecker.IsOptionalDataItemNameValid(5, null, AccuMarkDataType.Piece));
             Assert.False(NameChecker.IsSizeItemNameValid(4, "XXLARGE"));
 
             var validator = new AccumarkNameValidator();
@@ -77,6 +78,7 @@ namespace Talnonex.AccuMark.Tests
             Assert.Equal("c:", path.Device);
             Assert.True(new Path("C:DATA", true).IsSubSA("C:DATA\\AREA"));
             Assert.False(new Path("C:DATA", true).IsSubSA("D:DATA\\AREA"));
+            Assert.Equal("", new Path("C:ITEM").SaWithoutDevice);
             Assert.True(new Path("C", "DATA").Equals(new Path("c:data")));
             Assert.Equal("ITEM.XML", new Path("c:\\area\\ITEM.XML").FileName);
             Assert.Equal("c:\\area", Path.GetFolderPath("c:\\area\\ITEM.XML"));
@@ -168,6 +170,7 @@ namespace Talnonex.AccuMark.Tests
             Assert.True(bindingList.SupportsSearching);
             Assert.Equal(1, bindingList.Find(TypeDescriptor.GetProperties(typeof(DataItem))["Name"], "SHIRT"));
             Assert.Equal(-1, bindingList.Find(TypeDescriptor.GetProperties(typeof(DataItem))["Name"], "NONE"));
+            Assert.Equal(1, bindingList.Find(TypeDescriptor.GetProperties(typeof(DataItem))["DataType"], AccuMarkDataType.Model));
             bindingList.ApplySort(TypeDescriptor.GetProperties(typeof(DataItem))["Name"], ListSortDirection.Descending);
             Assert.True(bindingList.IsSorted);
             Assert.Equal(0, list.IndexOf(model));

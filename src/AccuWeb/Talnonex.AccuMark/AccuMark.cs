@@ -126,6 +126,7 @@ namespace Talnonex.AccuMark
 			dataScan.StartInfo.Arguments = "";
 			dataScan.StartInfo.UseShellExecute = false;
 			dataScan.Start();
+			dataScan.Dispose();
 		}
 
 		private static string GetV8Location(string executable)

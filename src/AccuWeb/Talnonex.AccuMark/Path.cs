@@ -221,7 +221,7 @@ namespace Talnonex.AccuMark
 
 				int offset = path.IndexOf(':');
 				if (offset >= 0)
-					path = path.Substring(offset + 2);	// skip the device colon & the next '\\'
+					path = path.Substring(System.Math.Min(offset + 2, path.Length));	// skip the device colon & the next '\\'
 				return path;
 			}
 		}
@@ -234,7 +234,7 @@ namespace Talnonex.AccuMark
 			if (Device != pathStorageArea.Device)
 				return false;
 			
-			if (pathStorageArea.String.StartsWith(String))
+			if (pathStorageArea.String.StartsWith(new Path(String, true).String))
 				return true;
 
 			return false;

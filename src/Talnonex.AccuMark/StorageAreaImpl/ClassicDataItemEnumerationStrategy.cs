@@ -113,6 +113,7 @@ namespace Talnonex.AccuMark.StorageAreaImpl
             catch (AccuMarkToXmlException ex)
             {
                 Trace.WriteLine(ex.Message);
+                throw;
             }
             catch (Exception ex)
             {

@@ -36,10 +36,14 @@ namespace Talnonex.AccuMark.StorageAreaImpl
                             area = CreateStorageArea(Path.Combine(driveName + @"\userroot\storage", areaName));
                             yield return area;
                         }
+                        key.Close();
                     }
                 }
+                dataScanDriveKey.Close();
                 yield break;
             }
+            if (dataScanDriveKey != null)
+                dataScanDriveKey.Close();
 
             bool isScanFloppy = ScanFloppy();
             DriveInfo[] driveInfo = DriveInfo.GetDrives();

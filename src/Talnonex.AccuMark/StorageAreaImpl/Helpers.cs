@@ -77,10 +77,14 @@ namespace Talnonex.AccuMark.StorageAreaImpl
                         RegistryKey key2 = key.OpenSubKey(driveType);
                         if (key2 != null)
                         {
-                            return (string)key2.GetValue("ServerName");
+                            string serverName = (string)key2.GetValue("ServerName");
+                            key2.Close();
+                            key.Close();
+                            return serverName;
                         }
                     }
                 }
+                key.Close();
             }
 
             return string.Empty;

@@ -48,6 +48,8 @@ namespace Talnonex.AccuMark.StorageAreaImpl
                         if (DataItemCollectionChanged != null)
                             DataItemCollectionChanged(this, EventArgs.Empty);
                     }
+                    else
+                        m_DataItemCollection = new DataItemCollection();
 				}
 				
 				return m_DataItemCollection;

@@ -22,8 +22,9 @@ namespace Talnonex.AccuMark.StorageAreaImpl
                 string[] dataBases = Directory.GetDirectories(rootPath);
                 foreach (string database in dataBases)
                 {
-                    string fullDBPath = Path.Combine(rootPath, database);
-                    yield return new StorageArea(StorageAreaType.Xml, fullDBPath, database);
+                    string name = System.IO.Path.GetFileName(database);
+                    string fullDBPath = Path.Combine(rootPath, name);
+                    yield return new StorageArea(StorageAreaType.Xml, fullDBPath, name);
                 }
             }
 		}

@@ -37,6 +37,10 @@ namespace Talnonex.AccuMark.StorageAreaImpl
 				{
 					return false;
 				}
+				catch (UnauthorizedAccessException)
+				{
+					return false;
+				}
 				finally
 				{
 					if (File.Exists(testPath)) File.Delete(testPath);

@@ -163,6 +163,7 @@ namespace Talnonex.AccuMark.StorageAreaImpl
                 catch (OdbcException)
                 {
                     // General connection problems.
+                    throw;
                 }
                 catch
                 {
@@ -178,7 +179,7 @@ namespace Talnonex.AccuMark.StorageAreaImpl
         private void CreateDataItemCollectionOfType(AccuMarkDataType type)
         {
             string queryString = "SELECT ObjectName, DataSize, DateCreated, LastUpdated, PreviousModDate, UserIdCreation, UserIdPrevMod, UserIdLastMod, TypeId FROM  gtAccumarkData WHERE (CategoryGuid = '00000000-0000-0000-0000-000000000000') AND TypeId = " +
-                                     (int)type;
+                                     Helpers.ConvertClassicToSql(type);
 
             var connectionString = string.Format(CultureInfo.InvariantCulture, "DSN={0};database={1}", _dsn, _area.Name);
 

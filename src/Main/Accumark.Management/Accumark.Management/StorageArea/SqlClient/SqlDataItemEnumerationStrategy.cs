@@ -154,6 +154,7 @@ namespace Talnonex.AccuMark.StorageAreaImpl
                 catch (SqlException sqlException)
                 {
 	                Trace.WriteLine(sqlException.Message);
+	                throw;
                 }
                 catch (Exception exception)
                 {
@@ -170,7 +171,7 @@ namespace Talnonex.AccuMark.StorageAreaImpl
         private void CreateDataItemCollectionOfType(AccuMarkDataType type)
         {
             var queryString = "SELECT ObjectName, DataSize, DateCreated, LastUpdated, PreviousModDate, UserIdCreation, UserIdPrevMod, UserIdLastMod, TypeId FROM  dbo.gtAccumarkData WHERE (CategoryGuid = '00000000-0000-0000-0000-000000000000') AND TypeId = " +
-                                (int) type;
+                                Helpers.ConvertClassicToSql(type);
 
             var connectionString = string.Format(CultureInfo.InvariantCulture,
                                                     "Persist Security Info=False;Integrated Security=SSPI;database={0};server={1}",

@@ -76,14 +76,18 @@ namespace Talnonex.AccuMark.StorageAreaImpl
                                                                                              info);
                                             yield return storageArea;
                                         }
+                                        rootStorageAreaSubKey.Close();
                                     }
                                 }
+                                areasKey.Close();
                             }
+                            driveKey.Close();
                         }
                     }
                     else
-                        yield break;
+                        break;
                 }
+                sqlSupportKey.Close();
             }
         }
 
