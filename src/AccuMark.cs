@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using Talnonex.AccuMark.Data.Markers;
 using Talnonex.AccuMark.Data.Cuts;
 using Talnonex.AccuMark.Configuration;
-using Enums = Talnonex.AccuMark;
 
 namespace Talnonex.AccuMark
 {
@@ -198,49 +197,49 @@ namespace Talnonex.AccuMark
 		}
 
 
-		public static Type GetAccuMarkType(Enums.AccuMarkDataType dataType)
+		public static Type GetAccuMarkType(AccuMarkDataType dataType)
 		{
 			switch (dataType)
 			{
-				case Enums.AccuMarkDataType.Alteration:
+				case AccuMarkDataType.Alteration:
 					return typeof(Data.Alterations.Alteration);
-				case Enums.AccuMarkDataType.Annotation:
+				case AccuMarkDataType.Annotation:
 					return typeof(Data.Annotations.Annotation);
-				case Enums.AccuMarkDataType.BlockBuffer:
+				case AccuMarkDataType.BlockBuffer:
 					return typeof(Data.BlockBuffers.BlockBuffer);
-				case Enums.AccuMarkDataType.Cut:
+				case AccuMarkDataType.Cut:
 					return typeof(Cut);
-				case Enums.AccuMarkDataType.LayLimit:
+				case AccuMarkDataType.LayLimit:
 					return typeof(Data.LayLimits.LayLimit);
-				case Enums.AccuMarkDataType.Marker:
+				case AccuMarkDataType.Marker:
 					return typeof(Marker);
-				case Enums.AccuMarkDataType.Matching:
+				case AccuMarkDataType.Matching:
 					return typeof(Data.Matchings.Matching);
-				case Enums.AccuMarkDataType.Model:
+				case AccuMarkDataType.Model:
 					return typeof(Data.Models.Model);
-				case Enums.AccuMarkDataType.Order:
+				case AccuMarkDataType.Order:
 					return typeof(Data.Orders.Order);
-				case Enums.AccuMarkDataType.LayRuleSearch:
+				case AccuMarkDataType.LayRuleSearch:
 					return typeof(Data.LayRuleSearches.LayRuleSearch);
-				case Enums.AccuMarkDataType.UserEnvironment:
+				case AccuMarkDataType.UserEnvironment:
 					return typeof(Data.UserEnvironments.UserEnvironment);
-				case Enums.AccuMarkDataType.Piece:
+				case AccuMarkDataType.Piece:
 					return typeof(Data.Pieces.Piece);
-				case Enums.AccuMarkDataType.PieceList:
+				case AccuMarkDataType.PieceList:
 					return typeof(Data.PieceLists.PieceList);
-				case Enums.AccuMarkDataType.Plot:
+				case AccuMarkDataType.Plot:
 					return typeof(Data.Plots.Plot);
-				case Enums.AccuMarkDataType.Grading:
+				case AccuMarkDataType.Grading:
 					return typeof(Data.Gradings.Grading);
-				case Enums.AccuMarkDataType.SizeCode:
+				case AccuMarkDataType.SizeCode:
 					return typeof(Data.SizeCodes.SizeCode);
-				case Enums.AccuMarkDataType.CutterEnvironment:
+				case AccuMarkDataType.CutterEnvironment:
 					return typeof(Data.CutterEnvironments.CutterEnvironment);
-				case Enums.AccuMarkDataType.NotchEnvironment:
+				case AccuMarkDataType.NotchEnvironment:
 					return typeof(Data.NotchEnvironments.NotchEnvironment);
-				case Enums.AccuMarkDataType.PiecePlotEnvironment:
+				case AccuMarkDataType.PiecePlotEnvironment:
 					return typeof(Data.PiecePlotEnvironments.PiecePlotEnvironment);
-				case Enums.AccuMarkDataType.MarkerPlotEnvironment:
+				case AccuMarkDataType.MarkerPlotEnvironment:
 					return typeof(Data.MarkerPlotEnvironments.MarkerPlotEnvironment);
 				default:
 					return null;
