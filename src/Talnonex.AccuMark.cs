@@ -75,82 +75,82 @@ namespace Talnonex.AccuMark
 			{
 				throw new ArgumentException(Strings.namerequired);
 			}
-			int num = 50;
-			int num2 = 100;
-			if (dbVersion > 0 && dbVersion <= 4)
+			int maxLength = MaxDataItemV5Length;
+			int maxBytes = MaxDataItemV5Bytes;
+			if (dbVersion > 0 && dbVersion <= DatabaseVersion4)
 			{
-				num = 20;
-				num2 = 20;
+				maxLength = MaxDataItemV4Length;
+				maxBytes = 20;
 			}
-			return NameChecker.ParseDataItemName(name, num, num2);
+			return NameChecker.ParseDataItemName(name, maxLength, maxBytes);
 		}
 
 		public static bool IsRequiredDataItemNameValid(int dbVersion, string name, AccuMarkDataType accuMarkDataType, StringValidationErrorInfo info = null)
 		{
-			int num = 50;
-			int num2 = 100;
-			if (dbVersion > 0 && dbVersion <= 4)
+			int maxLength = MaxDataItemV5Length;
+			int maxBytes = MaxDataItemV5Bytes;
+			if (dbVersion > 0 && dbVersion <= DatabaseVersion4)
 			{
-				num = 20;
-				num2 = 10;
+				maxLength = MaxDataItemV4Length;
+				maxBytes = MaxDataItemV4Bytes;
 			}
-			return NameChecker.IsNameValid(name, 1, num, num2, info, true);
+			return NameChecker.IsNameValid(name, 1, maxLength, maxBytes, info, true);
 		}
 
 		public static string CheckOptionalDataItemName(int dbVersion, string name, AccuMarkDataType accuMarkDataType)
 		{
 			if (name != null)
 			{
-				int num = 50;
-				int num2 = 100;
-				if (dbVersion > 0 && dbVersion <= 4)
+				int maxLength = MaxDataItemV5Length;
+				int maxBytes = MaxDataItemV5Bytes;
+				if (dbVersion > 0 && dbVersion <= DatabaseVersion4)
 				{
-					num = 20;
-					num2 = 20;
+					maxLength = MaxDataItemV4Length;
+					maxBytes = 20;
 				}
-				return NameChecker.ParseDataItemName(name, num, num2);
+				return NameChecker.ParseDataItemName(name, maxLength, maxBytes);
 			}
 			return string.Empty;
 		}
 
 		public static bool IsOptionalDataItemNameValid(int dbVersion, string name, AccuMarkDataType accuMarkDataType, StringValidationErrorInfo info = null)
 		{
-			int num = 50;
-			int num2 = 100;
-			if (dbVersion > 0 && dbVersion <= 4)
+			int maxLength = MaxDataItemV5Length;
+			int maxBytes = MaxDataItemV5Bytes;
+			if (dbVersion > 0 && dbVersion <= DatabaseVersion4)
 			{
-				num = 20;
-				num2 = 20;
+				maxLength = MaxDataItemV4Length;
+				maxBytes = 20;
 			}
-			return NameChecker.IsNameValid(name, 0, num, num2, info, true);
+			return NameChecker.IsNameValid(name, 0, maxLength, maxBytes, info, true);
 		}
 
 		public static string CheckModelOptionName(string name)
 		{
-			return NameChecker.CheckGivenLength(name, 6, 6);
+			return NameChecker.CheckGivenLength(name, MaxModelOptionLength, 6);
 		}
 
 		public static bool IsModelOptionNameValid(string name, StringValidationErrorInfo info = null)
 		{
-			return NameChecker.IsNameValid(name, 0, 6, 6, info, false);
+			return NameChecker.IsNameValid(name, 0, MaxModelOptionLength, 6, info, false);
 		}
 
 		public static string CheckSizeItem(int dbVersion, string item)
 		{
-			if (dbVersion > 0 && dbVersion <= 4)
+			if (dbVersion > 0 && dbVersion <= DatabaseVersion4)
 			{
-				return NameChecker.CheckGivenLength(item, 6, 3);
+				return NameChecker.CheckGivenLength(item, MaxSizeItemV4Length, MaxSizeItemV4Bytes);
 			}
-			return NameChecker.CheckGivenLength(item, 30, 60);
+			return NameChecker.CheckGivenLength(item, MaxSizeItemV5Length, MaxSizeItemV5Bytes);
 		}
 
 		public static bool IsSizeItemNameValid(int dbVersion, string name, StringValidationErrorInfo info = null)
 		{
-			if (dbVersion > 0 && dbVersion <= 4)
+			if (dbVersion > 0 && dbVersion <= DatabaseVersion4)
 			{
-				return NameChecker.IsNameValid(name, 0, 6, 3, info, false);
+				return NameChecker.IsNameValid(name, 0, MaxSizeItemV4Length, MaxSizeItemV4Bytes, info, false);
 			}
-			return NameChecker.IsNameValid(name, 0, 30, 60, info, false);
+			return NameChecker.IsNameValid(name, 0, MaxSizeItemV5Length, MaxSizeItemV5Bytes, info, false);
 		}
 
 		public static string CheckStorageAreaName(int dbVersion, string name)
@@ -159,20 +159,20 @@ namespace Talnonex.AccuMark
 			{
 				throw new ArgumentException(Strings.storageareainvalidname);
 			}
-			if (dbVersion > 0 && dbVersion <= 4)
+			if (dbVersion > 0 && dbVersion <= DatabaseVersion4)
 			{
-				return NameChecker.CheckGivenLength(name, 265, 265);
+				return NameChecker.CheckGivenLength(name, MaxStorageAreaV4Length, 265);
 			}
-			return NameChecker.CheckGivenLength(name, 256, 514);
+			return NameChecker.CheckGivenLength(name, MaxStorageAreaV5Length, MaxStorageAreaV5Bytes);
 		}
 
 		public static bool IsStorageAreaNameValid(int dbVersion, string name, StringValidationErrorInfo info = null)
 		{
-			if (dbVersion > 0 && dbVersion <= 4)
+			if (dbVersion > 0 && dbVersion <= DatabaseVersion4)
 			{
-				return NameChecker.IsNameValid(name, 1, 265, 265, info, false);
+				return NameChecker.IsNameValid(name, 1, MaxStorageAreaV4Length, 265, info, false);
 			}
-			return NameChecker.IsNameValid(name, 1, 256, 514, info, false);
+			return NameChecker.IsNameValid(name, 1, MaxStorageAreaV5Length, MaxStorageAreaV5Bytes, info, false);
 		}
 
 		public static NumberValidationErrorInfo<T> ValidateNumber<T>(T number, T min, T max, string fieldName) where T : IComparable<T>
@@ -274,13 +274,13 @@ namespace Talnonex.AccuMark
 			}
 			else
 			{
-				int num;
-				if (checkCharacters && !NameChecker.ContainsValidCharacters(name, out num, false))
+				int invalidCharIndex;
+				if (checkCharacters && !NameChecker.ContainsValidCharacters(name, out invalidCharIndex, false))
 				{
 					if (error != null)
 					{
 						error.Error = StringValidationError.InvalidCharacter;
-						error.InvalidCharacterIndex = num;
+						error.InvalidCharacterIndex = invalidCharIndex;
 					}
 					result = false;
 				}
@@ -301,13 +301,13 @@ namespace Talnonex.AccuMark
 			}
 			else
 			{
-				int num;
-				if (checkCharacters && !NameChecker.ContainsValidCharacters(name, out num, true))
+				int invalidCharIndex;
+				if (checkCharacters && !NameChecker.ContainsValidCharacters(name, out invalidCharIndex, true))
 				{
 					if (error != null)
 					{
 						error.Error = StringValidationError.InvalidCharacter;
-						error.InvalidCharacterIndex = num;
+						error.InvalidCharacterIndex = invalidCharIndex;
 					}
 					result = false;
 				}
@@ -321,12 +321,12 @@ namespace Talnonex.AccuMark
 
 		public static string CheckModelComment(string comment)
 		{
-			return NameChecker.CheckGivenLength(comment, 40, 6);
+			return NameChecker.CheckGivenLength(comment, MaxModelCommentLength, 6);
 		}
 
 		public static bool IsModelCommentValid(string name, StringValidationErrorInfo info = null)
 		{
-			return NameChecker.IsNameValid(name, 0, 40, 40, info, false);
+			return NameChecker.IsNameValid(name, 0, MaxModelCommentLength, 40, info, false);
 		}
 
 		private static bool IsMaxBytesValid(string name, int maxBytes)
@@ -422,14 +422,12 @@ namespace Talnonex.AccuMark
 
 		private static bool IsCharacterValid(char testChar)
 		{
-			char[] allowedSpecialCharacters = NameChecker.AllowedSpecialCharacters;
 			bool result;
-			for (int i = 0; i < allowedSpecialCharacters.Length; i++)
+			for (int i = 0; i < NameChecker.AllowedSpecialCharacters.Length; i++)
 			{
-				if (allowedSpecialCharacters[i] == testChar)
+				if (NameChecker.AllowedSpecialCharacters[i] == testChar)
 				{
-					result = true;
-					return result;
+					return true;
 				}
 			}
 			if (char.IsDigit(testChar))
@@ -450,10 +448,9 @@ namespace Talnonex.AccuMark
 		public static string ReplaceInvalidNameChars(string inputString, char validChar)
 		{
 			StringBuilder stringBuilder = new StringBuilder();
-			string text = inputString;
-			for (int i = 0; i < text.Length; i++)
+			for (int i = 0; i < inputString.Length; i++)
 			{
-				char c = text[i];
+				char c = inputString[i];
 				if (NameChecker.IsCharacterValid(c))
 				{
 					stringBuilder.Append(c);
@@ -478,7 +475,7 @@ namespace Talnonex.AccuMark
 				char c = text[i];
 				if (!NameChecker.IsCharacterValid(c))
 				{
-					name = name.Replace(c, '-');
+					name = name.Replace(c, ReplacementCharacter);
 				}
 			}
 			return name;
@@ -490,16 +487,7 @@ namespace Talnonex.AccuMark
 		}
 		static NameChecker()
 		{
-			char[] array = new char[8];
-			array[0] = ' ';
-			array[1] = '-';
-			array[2] = '_';
-			array[3] = '\u0080';
-			array[4] = '\u008E';
-			array[5] = '\u0099';
-			array[6] = '\u009A';
-			array[7] = '\u00A5';
-			NameChecker.AllowedSpecialCharacters = array;
+			NameChecker.AllowedSpecialCharacters = new char[] { ' ', '-', '_', '\u0080', '\u008E', '\u0099', '\u009A', '\u00A5' };
 		}
 	}
 	public class SortableBindingList<T> : BindingList<T>
@@ -519,7 +507,7 @@ namespace Talnonex.AccuMark
 		}
 		protected override void ApplySortCore(PropertyDescriptor prop, ListSortDirection direction)
 		{
-			List<T> list = ((IEnumerable)this.Items) as List<T>;
+			List<T> list = this.Items as List<T>;
 			if (list != null)
 			{
 				PropertyComparer<T> comparer = new PropertyComparer<T>(prop, direction);
@@ -573,33 +561,28 @@ namespace Talnonex.AccuMark
 		}
 		protected override int FindCore(PropertyDescriptor prop, object key)
 		{
-			int result;
 			if (prop == null)
 			{
 				foreach (T item in this.Items)
 				{
 					if (item.Equals(key))
 					{
-						result = this.IndexOf(item);
-						return result;
+						return this.IndexOf(item);
 					}
 				}
-				result = -1;
 			}
 			else
 			{
-				foreach (T current in ((IEnumerable)this.Items) as List<T>)
+				foreach (T current in this.Items as List<T>)
 				{
 					object testKey = prop.GetValue(current);
 					if (object.Equals(key, testKey))
 					{
-						result = this.IndexOf(current);
-						return result;
+						return this.IndexOf(current);
 					}
 				}
-				result = -1;
 			}
-			return result;
+			return -1;
 		}
 	}
 	public class StorageArea
@@ -842,7 +825,7 @@ namespace Talnonex.AccuMark
 		}
 		public T LoadTypedDataItem<T>(string itemName) where T : AccuMarkData
 		{
-			T t = (T)((object)this.m_DataItemAccessStrategy.LoadDataItem(typeof(T), itemName));
+			T t = (T)this.m_DataItemAccessStrategy.LoadDataItem(typeof(T), itemName);
 			t.StorageArea = this;
 			return t;
 		}
@@ -856,7 +839,7 @@ namespace Talnonex.AccuMark
 			accuMarkData.StorageArea = this;
 			return accuMarkData;
 		}
-		[DllImport("gendb.dll", EntryPoint = "ExportRasterImage")]
+		[DllImport(DllName, EntryPoint = "ExportRasterImage")]
 		private static extern int ExportRasterImage(string saPath, string itemName, int typeIdx, string imagePath);
 		public string ExportRasterImage(string itemName, AccuMarkDataType type)
 		{
@@ -956,21 +939,18 @@ namespace Talnonex.AccuMark
 		}
 		public DataItem TryFindDataItem(string name, AccuMarkDataType type)
 		{
-			return this.TryFindDataItem((IDataItemID)new DataItem(this.DbVersion, name, type));
+			return this.TryFindDataItem(new DataItem(this.DbVersion, name, type));
 		}
 		public DataItem TryFindDataItem(IDataItemID dataitem)
 		{
-			DataItem result;
 			foreach (DataItem current in this.m_DataItemEnumerationStrategy.DataItemsOfType(dataitem.DataType))
 			{
 				if (current.Equals(dataitem))
 				{
-					result = current;
-					return result;
+					return current;
 				}
 			}
-			result = null;
-			return result;
+			return null;
 		}
 		public static bool SplitDeviceArea(string fullName, out string device, out string area)
 		{
