@@ -6,11 +6,11 @@ namespace Talnonex.AccuMark
     [DataContract(Name="FFileAttributes")]
     public class FFileAttributes : IFileAttributes
     {
-        public const int NoSize = -2147483648;
+        public const int NoSize = int.MinValue;
 
         public FFileAttributes()
         {
-            this.Size = -2147483648;
+            this.Size = NoSize;
         }
 
         public FFileAttributes(int fileTypeId, bool isFolder, string name, DateTime lastWriteTime, string lastWriteUser, DateTime previousWriteTime, string previousWriteUser, DateTime creationTime, string creationUser, int size)

@@ -135,8 +135,7 @@ namespace Talnonex.AccuMark.Generics
             return equalToTT(m_Left, other.Left) 
                 && equalToTT(m_Top, other.Top)
                 && equalToTT(m_Width, other.Width)
-                && equalToTT(m_Height, other.Height)
-                ? true : false;
+                && equalToTT(m_Height, other.Height);
         }
         #endregion
     }

@@ -75,7 +75,7 @@ namespace Talnonex.AccuMark.Generics
 
         public bool Equals(IPoint<T> other)
         {
-            return (CompareTo(other) == 0)? true : false;
+            return (CompareTo(other) == 0);
         }
 
         #endregion

@@ -43,7 +43,7 @@ namespace Talnonex.AccuMark.StorageAreaImpl
             if(accuMarkDataType == AccuMarkDataType.Marker)
             {
                 var xmlFilename = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
-                int status = SafeNativeMethods.ConvertMarkerToXML(@device, m_Area.Name, itemName, xmlFilename, schemaFileName);
+                int status = SafeNativeMethods.ConvertMarkerToXML(device, m_Area.Name, itemName, xmlFilename, schemaFileName);
 
                 if(status == 0)
                 {
@@ -119,7 +119,7 @@ namespace Talnonex.AccuMark.StorageAreaImpl
             if(dataItem.DataType == AccuMarkDataType.Marker)
             {
                 var xmlFilename = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
-                int status = SafeNativeMethods.ConvertMarkerToXML(@device, m_Area.Name, dataItem.Name, xmlFilename, schemaFileName);
+                int status = SafeNativeMethods.ConvertMarkerToXML(device, m_Area.Name, dataItem.Name, xmlFilename, schemaFileName);
 
                 if(status == 0)
                 {

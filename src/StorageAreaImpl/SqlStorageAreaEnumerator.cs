@@ -23,10 +23,10 @@ namespace Talnonex.AccuMark.StorageAreaImpl
                 var driveKeyNames = sqlSupportKey.GetSubKeyNames();
 
 		        // Enumeration stops at the first drive name that contains no digit.
-				var test = new Regex("[0-9]");
+				var digit = new Regex("[0-9]");
                 foreach (var driveName in driveKeyNames)
                 {
-                    if (test.Matches(driveName).Count > 0)
+                    if (digit.Matches(driveName).Count > 0)
                     {
 
                         RegistryKey driveKey = sqlSupportKey.OpenSubKey(driveName);

@@ -56,7 +56,7 @@ namespace Talnonex.AccuMark.StorageAreaImpl
             get
             {
 
-                return (int) Talnonex.AccuMarkUtils.DataInterface.GetAreaVersion(Device, Name);
+                return Talnonex.AccuMarkUtils.DataInterface.GetAreaVersion(Device, Name);
             }
         }
 
