@@ -11,7 +11,7 @@ namespace Talnonex.AccuMark
 		public AccumarkNameValidator()
 		{
 			ValidateLengthInMBCS = true;
-			DbVersion = 5;
+			DbVersion = NameChecker.DatabaseVersion5;
 		}
 
 		/// <summary> Determines if the name is valid. </summary>
@@ -102,16 +102,13 @@ namespace Talnonex.AccuMark
 				min = 1;
 			}
 
-			var maxCharactersVersions5AndUp = 50;
-			var maxBytesVersions5AndUp = 100;
-
 			// Limits for database version 5 and up
-			var max = maxCharactersVersions5AndUp;
-			var maxBytes = maxBytesVersions5AndUp;
+			var max = NameChecker.MaxDataItemV5Length;
+			var maxBytes = NameChecker.MaxDataItemV5Bytes;
 
-			if (dbVersion > 0 && dbVersion <= 4)
+			if (dbVersion > 0 && dbVersion <= NameChecker.DatabaseVersion4)
 			{
-				max = 20;
+				max = NameChecker.MaxDataItemV4Length;
 				maxBytes = 20;
 			}
 
