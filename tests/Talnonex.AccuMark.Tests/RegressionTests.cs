@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Talnonex.AccuMark.Tests
 {
-    public class SlipTests
+    public class RegressionTests
     {
         internal static T RoundTrip<T>(T item)
         {
