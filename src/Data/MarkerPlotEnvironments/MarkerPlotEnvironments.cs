@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 
 namespace Talnonex.AccuMark.Data.MarkerPlotEnvironments
 {
-    #region Marker Plot Envronment Annotation
+    #region Marker Plot Environment Annotation
 
     [XmlRoot("Annotation")]
     public class MarkerPlotEnvironmentAnnotation : PropertyChangedNotifier
@@ -132,7 +132,7 @@ namespace Talnonex.AccuMark.Data.MarkerPlotEnvironments
 
     #endregion
 
-    #region Marker Plot Envronment Label Tool Map
+    #region Marker Plot Environment Label Tool Map
 
     [XmlRoot("LabelToolMap")]
     public class MarkerPlotEnvironmentLabelToolMap : PropertyChangedNotifier
@@ -176,7 +176,7 @@ namespace Talnonex.AccuMark.Data.MarkerPlotEnvironments
 
     #endregion
 
-    #region Marker Plot Envronment Options
+    #region Marker Plot Environment Options
 
     [XmlRoot("Options")]
     public class MarkerPlotEnvironmentOptions : PropertyChangedNotifier
@@ -275,7 +275,7 @@ namespace Talnonex.AccuMark.Data.MarkerPlotEnvironments
 
     #endregion
 
-    #region Matker Plot Envronment Splice
+    #region Marker Plot Environment Splice
 
     [XmlRoot("Splice")]
     public class MarkerPlotEnvironmentSplice : PropertyChangedNotifier

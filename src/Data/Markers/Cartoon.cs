@@ -74,7 +74,7 @@ namespace Talnonex.AccuMark.Data.Markers
             }
             set
             {
-                if ((m_Center as object) != (value as object))
+                if (m_Center != value)
                 {
                     m_Center = value;
 

@@ -176,7 +176,7 @@ namespace Talnonex.AccuMark.Data.Markers
             }
             set
             {
-                if ((value as object) != (m_Notch as object))
+                if (value != m_Notch)
                 {
                     if (m_Notch != null)
                         m_Notch.PropertyChanged -= NotchPropertyChanged;
@@ -199,8 +199,7 @@ namespace Talnonex.AccuMark.Data.Markers
 
             var p1 = Math.Pow(other.X - this.X, 2);
             var p2 = Math.Pow(other.Y - this.Y, 2);
-            var d = Math.Sqrt(p1 + p2);
-            return d;
+            return Math.Sqrt(p1 + p2);
         }
 
         #endregion

@@ -69,7 +69,7 @@ namespace Talnonex.AccuMark.Data.Markers
         int m_PlotVersion;
         int m_EditVersion;
 
-        int m_ExpanedNotchTable;
+        int m_ExpandedNotchTable;
         
         int m_OrderFlags;
 
@@ -836,13 +836,13 @@ namespace Talnonex.AccuMark.Data.Markers
         [XmlElement(ElementName = "expandednotchtable")]
         public int ExpandedNotchTable
         {
-            get { return m_ExpanedNotchTable; }
+            get { return m_ExpandedNotchTable; }
             set
             {
-                if (value == m_ExpanedNotchTable)
+                if (value == m_ExpandedNotchTable)
                     return;
 
-                m_ExpanedNotchTable = value;
+                m_ExpandedNotchTable = value;
 
                 NotifyPropertyChanged("ExpandedNotchTable");
             }

@@ -124,7 +124,7 @@ namespace Talnonex.AccuMark.Data.Markers
 			}
 			set
 			{
-				if ((object)value != (object)m_Options)
+				if (value != m_Options)
 				{
 					if (m_Options != null)
 					{

@@ -34,7 +34,7 @@ namespace Talnonex.AccuMark.Data.Plots
             get { return m_Length; }
             set
             {
-                if ((value < 0) || (value > 65535))
+                if ((value < 0) || (value > ushort.MaxValue))
                 {
                     throw new ArgumentException(Strings.substituteuint16);
                 }
@@ -55,7 +55,7 @@ namespace Talnonex.AccuMark.Data.Plots
             get { return m_Flags; }
             set
             {
-                if ((value < 0) || (value > 65535))
+                if ((value < 0) || (value > ushort.MaxValue))
                 {
                     throw new ArgumentException(Strings.substituteuint16);
                 }

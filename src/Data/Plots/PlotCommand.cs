@@ -25,7 +25,7 @@ namespace Talnonex.AccuMark.Data.Plots
                     PlotSegment output = new PlotSegment();
                     foreach ( PlotPoint point in geometry.Points )
                     {
-                        output.Points.Add( (IPoint<int>)point );
+                        output.Points.Add( point );
                     }
                     output.LineType = line;
                     output.ToolType = tool;
@@ -34,7 +34,7 @@ namespace Talnonex.AccuMark.Data.Plots
                     {
                         output.Flags = pointList.Flags;
                     }
-                    results.Add( (ISegment<int>)output );
+                    results.Add( output );
                 }
                 PlotToolCommand toolCommand = command as PlotToolCommand;
                 if ( toolCommand != null )

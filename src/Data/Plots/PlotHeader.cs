@@ -79,7 +79,7 @@ namespace Talnonex.AccuMark.Data.Plots
             get { return m_PlotFlags; }
             set
             {
-                if ((value < 0) || (value > 65535))
+                if ((value < 0) || (value > ushort.MaxValue))
                 {
                     throw new ArgumentException(Strings.substituteuint16);
                 }
@@ -100,7 +100,7 @@ namespace Talnonex.AccuMark.Data.Plots
             get { return m_PlotSource; }
             set
             {
-                if ((value < 0) || (value > 65535))
+                if ((value < 0) || (value > ushort.MaxValue))
                 {
                     throw new ArgumentException(Strings.substituteuint16);
                 }

@@ -17,7 +17,7 @@ namespace Talnonex.AccuMark.Data.Plots
 			get { return m_CharSet; }
 			set
 			{
-				if ((value < 0) || (value > 65535))
+				if ((value < 0) || (value > ushort.MaxValue))
 				{
 					throw new ArgumentException(Strings.substituteuint16);
 				}

@@ -6,9 +6,9 @@ namespace Talnonex.AccuMark.Data.Plots
 
     /// <summary>
     /// Class PlotReport.
-    /// Implements the <see cref="Talnonex.AccuMark.Utilities.PropertyChangedNotifier" />
+    /// Implements the <see cref="Talnonex.AccuMark.PropertyChangedNotifier" />
     /// </summary>
-    /// <seealso cref="Talnonex.AccuMark.Utilities.PropertyChangedNotifier" />
+    /// <seealso cref="Talnonex.AccuMark.PropertyChangedNotifier" />
     public class PlotReport : PropertyChangedNotifier
     {
         #region Data Members

@@ -5,9 +5,9 @@ namespace Talnonex.AccuMark.Data.Plots
 {
     /// <summary>
     /// Class PlotReportOverride.
-    /// Implements the <see cref="Talnonex.AccuMark.Utilities.PropertyChangedNotifier" />
+    /// Implements the <see cref="Talnonex.AccuMark.PropertyChangedNotifier" />
     /// </summary>
-    /// <seealso cref="Talnonex.AccuMark.Utilities.PropertyChangedNotifier" />
+    /// <seealso cref="Talnonex.AccuMark.PropertyChangedNotifier" />
     public class PlotReportOverride : PropertyChangedNotifier
     {
         /// <summary>
