@@ -118,7 +118,7 @@ namespace Talnonex.AccuMark.Data.Cuts
             }
             set
             {
-                if ((m_Report as object) != (value as object))
+                if (m_Report != value)
                 {
                     m_Report = value;
 

@@ -126,7 +126,7 @@ namespace Talnonex.AccuMark.Data.Pieces
       }
       set
       {
-        if (value < 0 || value > 65535)
+        if (value < 0 || value > ushort.MaxValue)
         {
           throw new ArgumentException(Strings.substituteuint16);
         }

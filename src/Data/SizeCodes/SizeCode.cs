@@ -26,13 +26,13 @@ namespace Talnonex.AccuMark.Data.SizeCodes
             }
         }
 
-        public static SizeCode LoadSizeCode(string sizeCodelName, string device, string area)
+        public static SizeCode LoadSizeCode(string sizeCodeName, string device, string area)
         {
             SizeCode sizeCode = null;
             try
             {
                 StorageArea storageArea = AccuMark.GetStorageArea(device, area);
-                sizeCode = storageArea.LoadTypedDataItem<SizeCode>(new DataItem(storageArea.DbVersion, sizeCodelName, AccuMarkDataType.SizeCode));
+                sizeCode = storageArea.LoadTypedDataItem<SizeCode>(new DataItem(storageArea.DbVersion, sizeCodeName, AccuMarkDataType.SizeCode));
             }
             catch
             {
