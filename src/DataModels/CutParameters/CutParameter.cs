@@ -1,91 +1,42 @@
-using System;
-using System.CodeDom.Compiler;
 using System.Collections.Generic;
 
 namespace Talnonex.AccuMark.DataModels.CutParameters
 {
-    public class CutParameterDrillSizeMap : ITalnonexDataOrderedElement
+    public class CutParameter : TalnonexData
     {
-        #region Constructors
-        public CutParameterDrillSizeMap()
+        public CutParameter()
+            : this(Notation.Unspecified)
         {
-            Id = -1;
         }
 
-        #endregion
-        #region Properties
-        public int Id { get; set;}
-        public int InternalId { get; set; }
-        public double Diameter { get; set; }
-
-        #endregion
-    }
-
-    public class CutParameterInternalToolMap : ITalnonexDataOrderedElement
-    {
-        #region Constructors
-        public CutParameterInternalToolMap()
+        public CutParameter(Notation notation)
         {
-            Id = -1;
+            BiteOptions = new CutParameterBiteOptions();
+            Bundling = new CutParameterBundling();
+            CutOptions = new CutParameterCutOptions();
+            CutterTable = new CutParameterCutterTable();
+            DrillSizeMaps = new List<CutParameterDrillSizeMap>();
+            Labeler = new CutParameterLabeler();
+            PiecePriorities = new List<CutParameterPiecePriority>();
+            ToolMappings = new CutParameterToolMappings();
         }
 
-        #endregion
-        #region Properties
-        public int Id { get; set; }
-        public string Label { get; set; }
-        public ParameterTool Tool { get; set; }
-        #endregion
-    }
+        public string NotchParameterName { get; set; }
 
-    public class CutParameterLabeler
-    {
-        #region Constructors
-        #endregion
-        #region Properties
-        public bool Enable { get; set; }
-        public double Width { get; set; }
-        public double Height { get; set; }
-        public double Margin { get; set; }
-        #endregion
-    }
+        public CutParameterCutterTable CutterTable { get; set; }
 
-    public class CutParameterPiecePriority : ITalnonexDataOrderedElement
-    {
-        #region Constructors
-        public CutParameterPiecePriority()
-        {
-            Id = -1;
-            Categories = new List<String>();
-        }
+        public CutParameterLabeler Labeler { get; set; }
 
-        #endregion
-        #region Properties
-        public int Id { get; set; }
-        public List<String> Categories { get; set; }
-        #endregion
-    }
+        public CutParameterBundling Bundling { get; set; }
 
-    public class CutParameterToolMappings
-    {
-        #region Constructors
-        public CutParameterToolMappings()
-        {
-            Internals = new List<CutParameterInternalToolMap>();
-        }
-        #endregion
-        #region Properties
-        public ParameterTool Perimeter { get; set; }
-        public List<CutParameterInternalToolMap> Internals { get; set; }
-        #endregion
-    }
+        public CutParameterCutOptions CutOptions { get; set; }
 
-    public class CutParameterVelocity
-    {
-        #region Constructors
-        #endregion
-        #region Properties
-        public CutParameterSlowdown Type { get; set; }
-        public double Percentage { get; set; }
-        #endregion
+        public CutParameterBiteOptions BiteOptions { get; set; }
+
+        public CutParameterToolMappings ToolMappings { get; set; }
+
+        public List<CutParameterPiecePriority> PiecePriorities { get; set; }
+
+        public List<CutParameterDrillSizeMap> DrillSizeMaps { get; set; }
     }
 }

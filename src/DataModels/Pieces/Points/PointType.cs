@@ -1,23 +1,19 @@
 namespace Talnonex.AccuMark.DataModels.Pieces.Points
 {
-    public enum DerivedPointType
+    public enum PointType
     {
-        AccuMark = 0,
+        Grade,
 
-        Distance = 1,
+        NonGrade,
 
-        Intersection = 2,
+        Closure,
 
-        Normal = 3,
+        SmoothPoint,
 
-        Percentage = 4,
+        FoldGrade,
 
-        Slider = 5,
+        FoldNonGrade,
 
-        Transformed = 6,
-
-        TransformedCurve = 7,
-
-        Vector = 8,
+        Mark,
     }
 }
