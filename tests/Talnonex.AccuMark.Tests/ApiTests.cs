@@ -345,12 +345,8 @@ namespace Talnonex.AccuMark.Tests
             var model = new Model();
             var entry = new ModelEntry();
             model.Entries.Add(entry);
-            string changed = null;
-            model.PropertyChanged += (sender, e) => changed = e.PropertyName;
 
-            entry.PieceName = "FRONT";
-
-            Assert.Equal("Entries", changed);
+            Assert.Equal("Entries", RegressionTests.Raised(model, () => entry.PieceName = "FRONT"));
         }
 
         [Fact]
